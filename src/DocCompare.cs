@@ -11,10 +11,10 @@ namespace MDC2019
         /// or output accumulates onto the previous text.
         /// </summary>
         public static string result = "{";
-        public static string AllElementsType(this IEnumerable<BsonElement> para)
+        public static string AllElementsType(this IEnumerable<BsonElement> elements)
         {
             
-            foreach (var e in para)
+            foreach (var e in elements)
             {
                 if (e.Value.IsBsonDocument)
                 {
