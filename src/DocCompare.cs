@@ -28,8 +28,8 @@ namespace MDC2019
                 {
                     // Type names lose the Bson prefix, e.g. MongoDB.Bson.BsonInt32 becomes
                     // "Int32".
-                    string types = e.Value.GetType().ToString().Replace("MongoDB.Bson.Bson", "");
-                    result += string.Format("\"{0}\"", e.Name) + ":" + string.Format("\"{0}\"", types) +",";
+                    string typeName = e.Value.GetType().ToString().Replace("MongoDB.Bson.Bson", "");
+                    result += string.Format("\"{0}\"", e.Name) + ":" + string.Format("\"{0}\"", typeName) +",";
                 }
             }
 
